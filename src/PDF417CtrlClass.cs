@@ -211,6 +211,60 @@ namespace PDF417ActiveXLib {
         [DispIdAttribute(47)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetRawMatrix();
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LButtonDown(_IPDF417CtrlEvents_LButtonDownEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LButtonDown(_IPDF417CtrlEvents_LButtonDownEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LButtonUp(_IPDF417CtrlEvents_LButtonUpEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LButtonUp(_IPDF417CtrlEvents_LButtonUpEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_MouseMove(_IPDF417CtrlEvents_MouseMoveEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MouseMove(_IPDF417CtrlEvents_MouseMoveEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LButtonDblClk(_IPDF417CtrlEvents_LButtonDblClkEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LButtonDblClk(_IPDF417CtrlEvents_LButtonDblClkEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RButtonDblClk(_IPDF417CtrlEvents_RButtonDblClkEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RButtonDblClk(_IPDF417CtrlEvents_RButtonDblClkEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RButtonDown(_IPDF417CtrlEvents_RButtonDownEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RButtonDown(_IPDF417CtrlEvents_RButtonDownEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RButtonUp(_IPDF417CtrlEvents_RButtonUpEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RButtonUp(_IPDF417CtrlEvents_RButtonUpEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Click(_IPDF417CtrlEvents_ClickEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Click(_IPDF417CtrlEvents_ClickEventHandler oldDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DblClick(_IPDF417CtrlEvents_DblClickEventHandler NewDelegate);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DblClick(_IPDF417CtrlEvents_DblClickEventHandler oldDelegate);
     }
     
     /// <summary>
@@ -255,6 +309,62 @@ namespace PDF417ActiveXLib {
         
         [DispIdAttribute(9)]
         void DblClick();
+    }
+    
+    /// <summary>
+    /// Coclass interface of the control: it shares the Guid of IPDF417Ctrl, and new PDF417Ctrl()
+    /// creates PDF417CtrlClass.
+    /// </summary>
+    [ComImport]
+    [Guid("3BBE4649-C50B-42E5-A7AA-4758688DC035")]
+    [CoClass(typeof(PDF417CtrlClass))]
+    public interface PDF417Ctrl : IPDF417Ctrl, _IPDF417CtrlEvents_Event {
+    }
+    
+    /// <summary>
+    /// Event members of _IPDF417CtrlEvents; the attribute names the provider that hooks each
+    /// delegate to the control's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_IPDF417CtrlEvents), typeof(_IPDF417CtrlEvents_EventProvider))]
+    [TypeLibTypeAttribute(((short)(16)))]
+    [ComVisible(false)]
+    public interface _IPDF417CtrlEvents_Event {
+        
+        void add_LButtonDown(_IPDF417CtrlEvents_LButtonDownEventHandler NewDelegate);
+        
+        void remove_LButtonDown(_IPDF417CtrlEvents_LButtonDownEventHandler oldDelegate);
+        
+        void add_LButtonUp(_IPDF417CtrlEvents_LButtonUpEventHandler NewDelegate);
+        
+        void remove_LButtonUp(_IPDF417CtrlEvents_LButtonUpEventHandler oldDelegate);
+        
+        void add_MouseMove(_IPDF417CtrlEvents_MouseMoveEventHandler NewDelegate);
+        
+        void remove_MouseMove(_IPDF417CtrlEvents_MouseMoveEventHandler oldDelegate);
+        
+        void add_LButtonDblClk(_IPDF417CtrlEvents_LButtonDblClkEventHandler NewDelegate);
+        
+        void remove_LButtonDblClk(_IPDF417CtrlEvents_LButtonDblClkEventHandler oldDelegate);
+        
+        void add_RButtonDblClk(_IPDF417CtrlEvents_RButtonDblClkEventHandler NewDelegate);
+        
+        void remove_RButtonDblClk(_IPDF417CtrlEvents_RButtonDblClkEventHandler oldDelegate);
+        
+        void add_RButtonDown(_IPDF417CtrlEvents_RButtonDownEventHandler NewDelegate);
+        
+        void remove_RButtonDown(_IPDF417CtrlEvents_RButtonDownEventHandler oldDelegate);
+        
+        void add_RButtonUp(_IPDF417CtrlEvents_RButtonUpEventHandler NewDelegate);
+        
+        void remove_RButtonUp(_IPDF417CtrlEvents_RButtonUpEventHandler oldDelegate);
+        
+        void add_Click(_IPDF417CtrlEvents_ClickEventHandler NewDelegate);
+        
+        void remove_Click(_IPDF417CtrlEvents_ClickEventHandler oldDelegate);
+        
+        void add_DblClick(_IPDF417CtrlEvents_DblClickEventHandler NewDelegate);
+        
+        void remove_DblClick(_IPDF417CtrlEvents_DblClickEventHandler oldDelegate);
     }
     
     /// <summary>
