@@ -199,14 +199,12 @@ namespace PDF417ActiveXLib.StandIn
         public void PartialWritePicture(string pFileName, int x, int y, int width, int height)
         {
             var format = FileFormat(pFileName);
+            var region = new Rectangle(x, y, width, height);
+            if (width <= 0 || height <= 0 || !new Rectangle(0, 0, Columns, Rows * RowHeight).Contains(region))
+                throw new ArgumentOutOfRangeException(nameof(width), "The region is not inside the symbol.");
             using (var whole = Picture(Columns, Rows * RowHeight))
-            {
-                var region = new Rectangle(x, y, width, height);
-                if (width <= 0 || height <= 0 || !new Rectangle(Point.Empty, whole.Size).Contains(region))
-                    throw new ArgumentOutOfRangeException(nameof(width), "The region is not inside the symbol.");
-                using (var part = whole.Clone(region, whole.PixelFormat))
-                    part.Save(pFileName, format);
-            }
+            using (var part = whole.Clone(region, whole.PixelFormat))
+                part.Save(pFileName, format);
         }
 
         public void CopyToClipboard(int cx, int cy)
