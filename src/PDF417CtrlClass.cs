@@ -90,7 +90,7 @@ namespace PDF417ActiveXLib {
     [Guid("B26FE0A3-C7AD-4DD3-B9E7-BC6524112444")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("PDF417ActiveXLib._IPDF417CtrlEvents\0\0")]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     public class PDF417CtrlClass : IPDF417Ctrl, PDF417Ctrl, _IPDF417CtrlEvents_Event {
         
         /// <summary>
@@ -274,7 +274,7 @@ namespace PDF417ActiveXLib {
     [ComImport]
     [Guid("10212D23-5E7C-4F4E-A4CD-9D44F9B3AB00")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibTypeAttribute(((short)(4096)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
     public interface _IPDF417CtrlEvents {
         
         /// <summary>
@@ -326,7 +326,7 @@ namespace PDF417ActiveXLib {
     /// delegate to the control's connection point.
     /// </summary>
     [ComEventInterface(typeof(_IPDF417CtrlEvents), typeof(_IPDF417CtrlEvents_EventProvider))]
-    [TypeLibTypeAttribute(((short)(16)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _IPDF417CtrlEvents_Event {
         
