@@ -219,14 +219,11 @@ namespace PDF417ActiveXLib
             // Looks up the connection point for the event interface and starts an empty sink list.
             // It runs only while m_ConnectionPoint is null, on the first subscription or after the
             // last one was removed.
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint = null;
-            // The interface id is built from a fixed byte table and must match the component's
-            // event interface.
-            Guid _IPDF417CtrlEvents_Guid = new Guid(new byte[] {35, 45, 33, 16, 124, 94, 78, 79, 164, 205, 157, 68, 249, 179, 171, 0});
+            // The interface id is that of the component's event interface.
+            Guid _IPDF417CtrlEvents_Guid = typeof(_IPDF417CtrlEvents).GUID;
             // FindConnectionPoint fails with an exception if the component does not expose this
             // event interface, and the subscription is not recorded.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref _IPDF417CtrlEvents_Guid, out m_ConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(m_ConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref _IPDF417CtrlEvents_Guid, out this.m_ConnectionPoint);
             // A fresh list replaces any earlier one. That only stays consistent because Init is
             // never called while sinks are still advised.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
