@@ -255,11 +255,9 @@ namespace PDF417ActiveXLib
                     this.Init();
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the helper is listed. If it throws, no helper is stored and
                 // the caller's delegate is not subscribed.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // The delegate is stored after Advise, so the null checks in the sink methods
                 // cover this gap.
                 helper.m_LButtonDownDelegate = NewDelegate;
@@ -350,9 +348,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_LButtonUpDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -422,9 +418,7 @@ namespace PDF417ActiveXLib
 
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_MouseMoveDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -492,9 +486,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_LButtonDblClkDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -562,9 +554,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_RButtonDblClkDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -633,9 +623,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_RButtonDownDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -702,9 +690,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_RButtonUpDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -772,9 +758,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ClickDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -842,9 +826,7 @@ namespace PDF417ActiveXLib
                 }
                 _IPDF417CtrlEvents_SinkHelper helper = new _IPDF417CtrlEvents_SinkHelper();
 
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DblClickDelegate = NewDelegate;
                 this.m_aEventSinkHelpers.Add(helper);
             }
